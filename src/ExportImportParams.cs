@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Brarovo.Framework.Common;
 using Brarovo.Integration.AlvoVelIntegration;
-using Brarovo.Integration.FilesCommon;
 
 namespace Brarovo.Integration.Publisher
 {

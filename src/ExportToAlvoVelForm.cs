@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.Integration.AlvoVelIntegration;
-using Brarovo.Framework.Attributes.DataContracts;
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
@@ -194,7 +193,7 @@ namespace Brarovo.Integration.Publisher {
                                 var fileName = kvp.Key;
                                 var data = kvp.Value;
 
-                                var folder = RemovableDeviceHelper.GetBrarovoFolder(device.RootDirectory.Name);
+                                var folder = RemovableDeviceHelper.GetBrarovoFolder(device.RootDirectory.FullName);
                                 folder = Path.Combine(folder, fileName);
 
                                 // Any existing file with the same name is deleted first and then

@@ -98,6 +98,10 @@ namespace Brarovo.Integration.Publisher
 				if (components != null)
 					components.Dispose();
 
+				// Mono's NotifyIcon(IContainer) does not join the container, and its finalizer
+				// hangs the exit, so it is disposed here.
+				notifyIcon.Dispose();
+
 				removableHelper.Dispose();
 
 				Operation.ReleaseThread();
@@ -117,10 +121,9 @@ namespace Brarovo.Integration.Publisher
 			var settings = (PublisherSettings) publisher.Settings;
 			for (var i = 0; i < CONNECT_RETRY_LIMIT; i++)
 			{
-				// The shown attempt number starts at 0, so the last try reads "99 из 100".
 				Operation.Text = string.Format(CONNECTION_PROCESS_TEMPLATE,
 				                               settings.OrganizationIDs,
-				                               string.Format("попытка {0} из {1}", i, CONNECT_RETRY_LIMIT));
+				                               string.Format("попытка {0} из {1}", i + 1, CONNECT_RETRY_LIMIT));
 				result = publisher.SetUserLock(true);
 				if (result)
 				{
@@ -537,7 +540,7 @@ namespace Brarovo.Integration.Publisher
 				{
 					try
 					{
-						RemovableDeviceHelper.CreateBrarovoDevice(driveInfo.RootDirectory.Name);
+						RemovableDeviceHelper.CreateBrarovoDevice(driveInfo.RootDirectory.FullName);
 					}
 					catch (Exception ex)
 					{

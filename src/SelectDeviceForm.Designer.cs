@@ -8,7 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Brarovo.Framework.Attributes.DataContract;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Brarovo.Framework.Attributes.DataContract;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 
