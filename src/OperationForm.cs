@@ -10,7 +10,8 @@ namespace Brarovo.Integration.Publisher
 	internal class OperationForm : DevExpress.XtraEditors.XtraForm
 	{
 		/// <summary>
-		/// Set once the window's handle exists, so that Invoke can reach it.
+		/// Set once the window's handle is complete, so that Invoke from another thread reaches
+		/// the window's own thread.
 		/// </summary>
 		internal readonly ManualResetEvent handleCreateEvent = new ManualResetEvent(false);
 
@@ -22,9 +23,13 @@ namespace Brarovo.Integration.Publisher
 			InitializeComponent();
 		}
 
-		protected override void OnHandleCreated(EventArgs e)
+		/// <summary>
+		/// Under Mono HandleCreated and Load come before the handle's thread is recorded, and an
+		/// Invoke made then runs on the caller's thread; by Shown the handle is complete.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
 		{
-			base.OnHandleCreated(e);
+			base.OnShown(e);
 			handleCreateEvent.Set();
 		}
 

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress grid that the forms use, on a plain Windows Forms DataGridView:
-// rows from DataSource, columns of the main view by FieldName, Caption, Width and VisibleIndex,
+// rows from DataSource, columns of the main view by FieldName, Caption, Width and VisibleIndex
+// (filling the grid's width in proportion, as DevExpress does by default),
 // check boxes for bool fields (editable where the view and the column allow it), ShowingEditor,
 // RowStyle, DisplayFormat, multi-select and the row handle calls. Only the members the forms call.
 using System;
@@ -28,6 +29,7 @@ namespace DevExpress.XtraGrid
 			SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			MultiSelect = false;
 			BackgroundColor = SystemColors.Window;
+			AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 		}
 
 		public Control EmbeddedNavigator { get; } = new Control();
@@ -61,6 +63,9 @@ namespace DevExpress.XtraGrid
 					gridColumn.DataPropertyName = column.FieldName;
 					gridColumn.HeaderText = column.Caption;
 					gridColumn.Width = column.Width;
+					gridColumn.FillWeight = column.Width;
+					if (!column.OptionsColumn.AllowSize)
+						gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 					gridColumn.ReadOnly = !column.OptionsColumn.AllowEdit;
 					gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
 					Columns.Add(gridColumn);
@@ -69,11 +74,37 @@ namespace DevExpress.XtraGrid
 			base.OnDataSourceChanged(e);
 		}
 
+		/// <summary>
+		/// Mono's DataGridView drops the other selected rows on Ctrl+click, so the row is toggled
+		/// here.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			var hit = HitTest(e.X, e.Y);
+			if (MultiSelect && ModifierKeys == Keys.Control && hit.RowIndex >= 0)
+			{
+				Rows[hit.RowIndex].Selected = !Rows[hit.RowIndex].Selected;
+				return;
+			}
+			base.OnMouseDown(e);
+		}
+
 		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
 		{
 			if (View != null)
 				View.RaiseShowingEditor(e);
 			base.OnCellBeginEdit(e);
+		}
+
+		/// <summary>
+		/// Mono's check box cell toggles on a click even when ShowingEditor refuses the edit, so
+		/// the click goes on only once the edit has begun.
+		/// </summary>
+		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0 && this[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell && !IsCurrentCellInEditMode && !BeginEdit(false))
+				return;
+			base.OnCellContentClick(e);
 		}
 
 		/// <summary>
