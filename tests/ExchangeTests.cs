@@ -138,7 +138,7 @@ namespace Brarovo.Integration.Publisher.Tests
 				Directory.Delete(Path.Combine(Staged, "braratro"), true);
 				Plug();
 				Ui.Idle(2.5);
-				Assert.Empty(Ui.Forms().Where(form => form.GetType().Name == "ExportImportForm"));
+				Assert.DoesNotContain(Ui.Forms(), form => form.GetType().Name == "ExportImportForm");
 				Directory.Delete(Usb);
 				Ui.Idle(1.5);
 
