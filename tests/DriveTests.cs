@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -28,16 +29,17 @@ namespace Brarovo.Integration.Publisher.Tests
 		}
 
 		/// <summary>
-		/// Opens «Создать носитель», selects the drives at those rows and presses OK; returns the
-		/// message shown.
+		/// Opens «Создать носитель», runs the user's first steps, selects the drives at those rows
+		/// and presses OK; returns the message shown.
 		/// </summary>
-		private static string PrepareRows(params int[] rows)
+		private static string PrepareRows(Action<Form> first, params int[] rows)
 		{
 			using (var control = new PublisherControl())
 			{
 				return Ui.Drive(() =>
 					{
 						var form = Ui.Form(nameof(SelectDeviceForm));
+						first(form);
 						Ui.On(form, () =>
 							{
 								var grid = Ui.Get<DataGridView>(form, "gridSelectDevice");
@@ -57,29 +59,14 @@ namespace Brarovo.Integration.Publisher.Tests
 			Ui.Drives("drive1", "drive2");
 			File.WriteAllText(Path.Combine(Drive("drive1"), "other.txt"), "kept");
 
-			using (var control = new PublisherControl())
-			{
-				var message = Ui.Drive(() =>
-					{
-						var form = Ui.Form(nameof(SelectDeviceForm));
-						Assert.Equal(new[] { Drive("drive1"), Drive("drive2") }, Listed(form));
+			var message = PrepareRows(form =>
+				{
+					Assert.Equal(new[] { Drive("drive1"), Drive("drive2") }, Listed(form));
+					Directory.CreateDirectory(Drive("drive3"));
+					Ui.WaitUntil(() => Listed(form).Length == 3);
+				}, 0, 2);
 
-						Directory.CreateDirectory(Drive("drive3"));
-						Ui.WaitUntil(() => Listed(form).Length == 3);
-
-						Ui.On(form, () =>
-							{
-								var grid = Ui.Get<DataGridView>(form, "gridSelectDevice");
-								grid.ClearSelection();
-								grid.Rows[0].Selected = true;
-								grid.Rows[2].Selected = true;
-							});
-						Ui.Click(form, "buttonOK");
-						return Ui.Message();
-					}, () => Ui.ClickMenu(control, "Создать носитель"));
-
-				Assert.Equal("Операция завершена успешно.", message);
-			}
+			Assert.Equal("Операция завершена успешно.", message);
 			Assert.True(Prepared("drive1"));
 			Assert.False(Prepared("drive2"));
 			Assert.True(Prepared("drive3"));
@@ -92,7 +79,7 @@ namespace Brarovo.Integration.Publisher.Tests
 			Ui.Drives("drive1", "drive2");
 			File.WriteAllText(Path.Combine(Drive("drive1"), "braratro"), "a file where the folder should go");
 
-			var message = PrepareRows(0, 1);
+			var message = PrepareRows(form => { }, 0, 1);
 
 			Assert.StartsWith("При выполнении операции произошли ошибки:", message);
 			Assert.Contains("Устройство '" + Drive("drive1") + "'", message);
