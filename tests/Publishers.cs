@@ -42,7 +42,10 @@ namespace Brarovo.Integration.Publisher.Tests
 			File.WriteAllText(Path.Combine(outgoing, recipient + ".dat"), "payload of " + organization + " for " + recipient);
 			processes.Add(Process.Start(new ProcessStartInfo("mono", string.Format("braratroPublisherStub.exe {0} {1} {2}/{1}", port, organization, Data))
 				{
+					// Their own pipes: a stand-in left behind by a crashed run holds none of the runner's.
 					UseShellExecute = false,
+					RedirectStandardOutput = true,
+					RedirectStandardError = true,
 					WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
 				}));
 			Ui.WaitUntil(() =>

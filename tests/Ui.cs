@@ -35,7 +35,7 @@ namespace Brarovo.Integration.Publisher.Tests
 				}
 				Thread.Sleep(50);
 			}
-			throw new TimeoutException("Nothing came in time.");
+			throw new TimeoutException("Nothing came in time. Open windows: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(form => form.Name + (form.Visible ? "" : " (hidden)"))));
 		}
 
 		public static void WaitUntil(Func<bool> condition)
@@ -43,9 +43,12 @@ namespace Brarovo.Integration.Publisher.Tests
 			Wait(() => condition() ? string.Empty : null);
 		}
 
+		/// <summary>
+		/// The shown windows, but for the progress window, which the program keeps.
+		/// </summary>
 		public static Form[] Forms()
 		{
-			return Application.OpenForms.Cast<Form>().Where(form => form.Visible).ToArray();
+			return Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.IsHandleCreated && form.GetType().Name != "OperationForm").ToArray();
 		}
 
 		/// <summary>
@@ -94,13 +97,15 @@ namespace Brarovo.Integration.Publisher.Tests
 			var box = Form("MessageBoxForm");
 			var text = Get<string>(box, "msgbox_text");
 			On(box, box.Close);
+			WaitUntil(() => !Forms().Contains(box));
 			return text;
 		}
 
 		/// <summary>
 		/// Runs the user's steps on another thread while this thread does what the program does
-		/// (a menu click that opens a modal window, or its message loop). If a step fails, every
-		/// window is closed so that this thread comes back.
+		/// (a menu click that opens a modal window, or its message loop). The steps must leave no
+		/// window open; if a step fails or one is left, every window is closed so that this thread
+		/// comes back.
 		/// </summary>
 		public static T Drive<T>(Func<T> steps, Action program)
 		{
@@ -108,12 +113,19 @@ namespace Brarovo.Integration.Publisher.Tests
 				{
 					try
 					{
-						return steps();
+						var result = steps();
+						WaitUntil(() => Forms().Length == 0);
+						return result;
 					}
 					catch
 					{
-						foreach (var form in Application.OpenForms.Cast<Form>().ToArray())
-							form.BeginInvoke((MethodInvoker)form.Close);
+						var until = DateTime.Now + Timeout;
+						while (Forms().Length != 0 && DateTime.Now < until)
+						{
+							foreach (var form in Forms().Reverse())
+								form.BeginInvoke((MethodInvoker)form.Close);
+							Thread.Sleep(500);
+						}
 						throw;
 					}
 				});
