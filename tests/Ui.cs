@@ -90,14 +90,20 @@ namespace Brarovo.Integration.Publisher.Tests
 		}
 
 		/// <summary>
-		/// Waits for a message box, closes it and returns its text.
+		/// Waits for a message box, closes it, waits until it is gone and returns its text.
 		/// </summary>
+		/// <remarks>
+		/// Hidden is not gone: under Mono the box's modal loop goes on after the box is hidden and
+		/// runs the calls queued meanwhile, so a click there on the window beneath, whose closing
+		/// event is still showing the box, is lost. The loop has ended once the box's window is
+		/// destroyed.
+		/// </remarks>
 		public static string Message()
 		{
 			var box = Form("MessageBoxForm");
 			var text = Get<string>(box, "msgbox_text");
 			On(box, box.Close);
-			WaitUntil(() => !Forms().Contains(box));
+			WaitUntil(() => !box.IsHandleCreated);
 			return text;
 		}
 
