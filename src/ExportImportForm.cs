@@ -209,22 +209,28 @@ namespace Brarovo.Integration.Publisher
 			// Only one dialog is tracked at a time, so an already open one is closed first.
 			CloseOpened();
 
-			currentForm = new ExportImportForm( exportImportParams );
+			// The loop works on its own reference: CloseOpened or the call of another thread may
+			// change currentForm meanwhile.
+			var form = new ExportImportForm( exportImportParams );
+			currentForm = form;
 			Operation.StopOperation();
-			currentForm.Show();
-			SetForegroundWindow( currentForm.Handle );
+			form.Show();
+			SetForegroundWindow( form.Handle );
 
 			// Holds the caller here until the form is hidden, pumping messages with DoEvents so
 			// the non-modal form still responds to input.
-			while( currentForm.Visible == true )
+			while( form.Visible == true )
 			{
 				Application.DoEvents();
 			}
 
 			// Only the Start button sets OK; Cancel, Esc, the close box and CloseOpened all leave
 			// the default No, so they return false.
-			var result = currentForm.Result == DialogResult.OK;
-			currentForm = null;
+			var result = form.Result == DialogResult.OK;
+			if( currentForm == form )
+			{
+				currentForm = null;
+			}
 
 			return result;
 		}
