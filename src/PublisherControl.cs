@@ -139,21 +139,27 @@ namespace Brarovo.Integration.Publisher
 			publisher.SetUserLock(false);
 		}
 
-		private static List<IPublisher> GetAllPublishers(bool needLocked)
+		/// <summary>
+		/// Adds each live publisher to result as soon as it is locked, so that a caller whose
+		/// later lock call throws still holds the publishers locked before it.
+		/// </summary>
+		private static List<IPublisher> GetAllPublishers(bool needLocked, List<IPublisher> result = null)
 		{
-			var result = new List<IPublisher>();
+			result = result ?? new List<IPublisher>();
 			foreach (var publisher in RemotingHelper.GetAllRegisteredObjects<Integration.IPlugin>())
 			{
 				if (publisher is IPublisher)
 				{
 					// With needLocked set, a publisher that never takes the lock is left out of
 					// the list. One that takes the lock but then fails IsAlive is also dropped,
-					// and it is never unlocked.
+					// after its lock is released.
 					if (!needLocked || LockPublisher((IPublisher)publisher))
 					{
 						var wrapper = new PublisherWrapper((IPublisher)publisher);
 						if (wrapper.IsAlive())
 							result.Add(wrapper);
+						else if (needLocked)
+							UnlockPublishers(new List<IPublisher> { wrapper });
 					}
 				}
 			}
@@ -353,7 +359,9 @@ namespace Brarovo.Integration.Publisher
 		/// <summary>
 		/// Runs on its own thread for each plugged-in drive. The order is: lock the publishers,
 		/// scan the drive, ask for export data, show the form, then import before export. The
-		/// finally block always releases the locks and the operation flag, including on Abort.
+		/// finally block always releases the locks, including on Abort; the operation flag and
+		/// exportThread only when this thread still owns them, since after an Abort
+		/// AbortExportThread has released them and a next thread may hold them already.
 		/// </summary>
 		public void ExportThreadEntry(object state)
 		{
@@ -369,7 +377,8 @@ namespace Brarovo.Integration.Publisher
 
 				Operation.Text = "Поиск зарегистрированных braratroPublisher";
 
-				publishers = GetAllPublishers(true);
+				publishers = new List<IPublisher>();
+				GetAllPublishers(true, publishers);
 
 				Operation.Text = "Сканирование носителя";
 
@@ -425,9 +434,12 @@ namespace Brarovo.Integration.Publisher
 
 				Operation.StopOperation();
 
-				EndOperation();
+				if (exportThread == Thread.CurrentThread)
+				{
+					EndOperation();
 
-				exportThread = null;
+					exportThread = null;
+				}
 			}
 		}
 
@@ -440,8 +452,7 @@ namespace Brarovo.Integration.Publisher
 		}
 
 		/// <summary>
-		/// Abort makes the thread's finally block call EndOperation. The call here clears the flag
-		/// straight away as well.
+		/// Clears the flag straight away; the aborted thread's finally block leaves it alone.
 		/// </summary>
 		private void AbortExportThread()
 		{

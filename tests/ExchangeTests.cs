@@ -19,8 +19,11 @@ namespace Brarovo.Integration.Publisher.Tests
 		private static readonly string Braratro = Path.Combine(Usb, "braratro");
 		private static readonly string Incoming2 = Path.Combine(Publishers.Data, "2", "incoming");
 
-		public ExchangeTests()
+		private readonly Publishers publishers;
+
+		public ExchangeTests(Publishers publishers)
 		{
+			this.publishers = publishers;
 			Ui.Drives();
 			if (Directory.Exists(Incoming2))
 				Directory.Delete(Incoming2, true);
@@ -33,6 +36,20 @@ namespace Brarovo.Integration.Publisher.Tests
 		private static void Plug()
 		{
 			Directory.Move(Staged, Usb);
+		}
+
+		/// <summary>
+		/// The text of the progress window, null before there is one.
+		/// </summary>
+		private static string Progress()
+		{
+			var form = Ui.Get<Form>(typeof(Operation), "operationForm");
+			return form == null ? null : Ui.On(form, () => Ui.Get<Control>(form, "labelText").Text);
+		}
+
+		private static void WaitForNoExchangeForm()
+		{
+			Ui.WaitUntil(() => Ui.Forms().All(form => form.GetType().Name != "ExportImportForm"));
 		}
 
 		private static ExportImportParams Params(Form form)
@@ -148,7 +165,7 @@ namespace Brarovo.Integration.Publisher.Tests
 					{
 						Ui.Form("ExportImportForm");
 						Directory.Move(Usb, Staged);
-						Ui.WaitUntil(() => Ui.Forms().All(form => form.GetType().Name != "ExportImportForm"));
+						WaitForNoExchangeForm();
 						Ui.WaitUntil(Publishers.AllUnlocked);
 
 						Plug();
@@ -157,6 +174,63 @@ namespace Brarovo.Integration.Publisher.Tests
 					}, () => { });
 				Ui.Pump(() => PublisherControl.TryBeginOperation());
 				PublisherControl.EndOperation();
+			}
+		}
+
+		[Fact]
+		public void PullingOutWhileALaterPublisherIsBusyUnlocksTheEarlierOnes()
+		{
+			var busy = Publishers.Proxies()[1];
+			var first = Publishers.Proxies()[0];
+			Assert.True(busy.SetUserLock(true));
+			try
+			{
+				using (new PublisherControl())
+				{
+					Plug();
+					Ui.Drive(() =>
+						{
+							Ui.WaitUntil(() => Progress() == "Подключение к braratroPublisher 2: попытка 1 из 100");
+							Directory.Move(Usb, Staged);
+							Ui.WaitUntil(() => first.SetUserLock(true) && first.SetUserLock(false));
+							return string.Empty;
+						}, () => { });
+				}
+			}
+			finally
+			{
+				busy.SetUserLock(false);
+			}
+		}
+
+		[Fact]
+		public void AfterASlowUnlockOfAnAbortedExchangePullingOutAbortsTheNextOne()
+		{
+			using (new PublisherControl())
+			{
+				Plug();
+				Ui.Drive(() =>
+					{
+						Ui.Form("ExportImportForm");
+						publishers.SignalSecond("STOP");
+						try
+						{
+							// The aborted exchange waits on the paused publisher to unlock it.
+							Directory.Move(Usb, Staged);
+							WaitForNoExchangeForm();
+							Plug();
+							Ui.WaitUntil(() => Progress() == "Подключение к braratroPublisher 1: попытка 1 из 100");
+						}
+						finally
+						{
+							publishers.SignalSecond("CONT");
+						}
+						Ui.Form("ExportImportForm");
+						Directory.Move(Usb, Staged);
+						WaitForNoExchangeForm();
+						Ui.WaitUntil(Publishers.AllUnlocked);
+						return string.Empty;
+					}, () => { });
 			}
 		}
 

@@ -78,6 +78,15 @@ namespace Brarovo.Integration.Publisher.Tests
 			return Proxies().All(publisher => publisher.SetUserLock(true) && publisher.SetUserLock(false));
 		}
 
+		/// <summary>
+		/// Sends the signal (STOP pauses, CONT resumes) to the second publisher's process.
+		/// </summary>
+		public void SignalSecond(string signal)
+		{
+			using (var kill = Process.Start("kill", "-" + signal + " " + processes[1].Id))
+				kill.WaitForExit();
+		}
+
 		public void Dispose()
 		{
 			foreach (var process in processes)
