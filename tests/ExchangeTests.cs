@@ -241,8 +241,7 @@ namespace Brarovo.Integration.Publisher.Tests
 			try
 			{
 				Assert.True(PublisherControl.LockPublisher(publisher));
-				var form = Ui.Get<Form>(typeof(Operation), "operationForm");
-				Assert.Equal("Подключение к braratroPublisher 1: попытка 1 из 100", Ui.On(form, () => Ui.Get<Control>(form, "labelText").Text));
+				Assert.Equal("Подключение к braratroPublisher 1: попытка 1 из 100", Progress());
 			}
 			finally
 			{
