@@ -52,7 +52,7 @@ namespace Brarovo.Integration.Publisher
 			this.controlToolStripMenuItem.Name = "controlToolStripMenuItem";
 			this.controlToolStripMenuItem.Size = new System.Drawing.Size(178, 22);
 			this.controlToolStripMenuItem.Text = "Управление";
-			this.controlToolStripMenuItem.Click += new System.EventHandler(this.testToolStripMenuItem_Click);
+			this.controlToolStripMenuItem.Click += new System.EventHandler(this.controlToolStripMenuItem_Click);
 			// 
 			// separatorToolStripMenuItem
 			// 

@@ -500,7 +500,7 @@ namespace Brarovo.Integration.Publisher
 			Close();
 		}
 
-		private void testToolStripMenuItem_Click(object sender, EventArgs e)
+		private void controlToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (!TryBeginOperation())
 			{
