@@ -34,7 +34,7 @@ namespace Brarovo.Integration.Publisher {
 		private DevExpress.XtraGrid.Columns.GridColumn columnEndDate;
 		private DevExpress.XtraGrid.Columns.GridColumn columnOperDate;
         private DevExpress.XtraGrid.Columns.GridColumn columnNumberBraratroRms;
-        private DevExpress.XtraGrid.Columns.GridColumn сolumnNumberFiscal;
+        private DevExpress.XtraGrid.Columns.GridColumn columnNumberFiscal;
 
         protected static ILog LOG { get { return logWrapper.Log; } }
 		protected override void Dispose(bool disposing) {
@@ -54,7 +54,7 @@ namespace Brarovo.Integration.Publisher {
 		/// Name of the extra device entry that stands for the remote resource instead of a physical
 		/// drive.
 		/// </summary>
-		private readonly string pluginRemoteRecourceName = "FTP";
+		private readonly string pluginRemoteResourceName = "FTP";
 
 		public ExportToAlvoVelForm() {
 			InitializeComponent();
@@ -80,8 +80,7 @@ namespace Brarovo.Integration.Publisher {
 			// The remote entry is always appended after the physical drives, so the list is never
 			// empty and the first item is preselected.
 			var drives = RemovableDeviceHelper.GetBrarovoDrives();
-			RemovableDeviceHelper.DriveInfoEx pluginRemoteDrive = new RemovableDeviceHelper.DriveInfoEx(pluginRemoteRecourceName);
-			drives.Add(pluginRemoteDrive);
+			drives.Add(new RemovableDeviceHelper.DriveInfoEx(pluginRemoteResourceName));
 			foreach (var drive in drives) {
 				comboBoxDevice.Properties.Items.Add(drive);
 			}
@@ -151,14 +150,14 @@ namespace Brarovo.Integration.Publisher {
                 Operation.StartOperation();
 
                 List<CafeSessionExt> sessions = null;
-                IRmsTo1CUploadPrepareWorkerBase busyWorker = publisher.LoadableProcessor as IRmsTo1CUploadPrepareWorkerBase;
-                if (busyWorker == null) {
+                IRmsTo1CUploadPrepareWorkerBase worker = publisher.LoadableProcessor as IRmsTo1CUploadPrepareWorkerBase;
+                if (worker == null) {
                     LOG.Error("Failed get IRmsTo1CUploadPrepareWorkerBase");
                     Operation.StopOperation();
                     return;
                 }
                 try {
-					sessions = busyWorker.GetAllSessions();
+					sessions = worker.GetAllSessions();
                     form.gridOperationalDays.DataSource = sessions;
                 } catch (Exception ex) {
                     GuiUtil.ShowErrorMessage(null, "Операция завершена с ошибкой: " + ex.Message, "Ошибка");
@@ -182,7 +181,7 @@ namespace Brarovo.Integration.Publisher {
 						RemovableDeviceHelper.DriveInfoEx device = (RemovableDeviceHelper.DriveInfoEx)form.comboBoxDevice.EditValue;
                         // The worker fills exportImportData with file name and content pairs; for
                         // the remote resource it is told to deliver the data itself.
-                        busyWorker.DoExportDirect(sessions.Where(day => day.Selected).ToList(), form.checkExportSales.Checked,  out exportImportData, device.PluginRemoteResource);
+                        worker.DoExportDirect(sessions.Where(day => day.Selected).ToList(), form.checkExportSales.Checked,  out exportImportData, device.PluginRemoteResource);
 
                         // Files are written only to a physical drive; the remote entry has no root
                         // directory to write into.
@@ -193,17 +192,17 @@ namespace Brarovo.Integration.Publisher {
                                 var fileName = kvp.Key;
                                 var data = kvp.Value;
 
-                                var folder = RemovableDeviceHelper.GetBrarovoFolder(device.RootDirectory.FullName);
-                                folder = Path.Combine(folder, fileName);
+                                var path = RemovableDeviceHelper.GetBrarovoFolder(device.RootDirectory.FullName);
+                                path = Path.Combine(path, fileName);
 
                                 // Any existing file with the same name is deleted first and then
                                 // written again from the new data.
-                                if (File.Exists(folder))
+                                if (File.Exists(path))
                                 {
-                                    File.Delete(folder);
+                                    File.Delete(path);
                                 }
 
-                                File.WriteAllBytes(folder, data);
+                                File.WriteAllBytes(path, data);
                             }
                         }
 
@@ -244,7 +243,7 @@ namespace Brarovo.Integration.Publisher {
             this.columnOpenDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.columnEndDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.columnNumberBraratroRms = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.сolumnNumberFiscal = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.columnNumberFiscal = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.checkExportSales.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkExportTimeSheet.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxDevice.Properties)).BeginInit();
@@ -382,7 +381,7 @@ namespace Brarovo.Integration.Publisher {
             this.columnOpenDate,
             this.columnEndDate,
             this.columnNumberBraratroRms,
-            this.сolumnNumberFiscal});
+            this.columnNumberFiscal});
             this.gridViewOperationalDays.GridControl = this.gridOperationalDays;
             this.gridViewOperationalDays.Name = "gridViewOperationalDays";
             this.gridViewOperationalDays.OptionsCustomization.AllowFilter = false;
@@ -479,15 +478,15 @@ namespace Brarovo.Integration.Publisher {
             this.columnNumberBraratroRms.VisibleIndex = 5;
             this.columnNumberBraratroRms.Width = 131;
             // 
-            // сolumnNumberFiscal
+            // columnNumberFiscal
             // 
-            this.сolumnNumberFiscal.Caption = "Фиск. номер смены";
-            this.сolumnNumberFiscal.FieldName = "NumberFiscal";
-            this.сolumnNumberFiscal.Name = "сolumnNumberFiscal";
-            this.сolumnNumberFiscal.OptionsColumn.AllowEdit = false;
-            this.сolumnNumberFiscal.Visible = true;
-            this.сolumnNumberFiscal.VisibleIndex = 6;
-            this.сolumnNumberFiscal.Width = 143;
+            this.columnNumberFiscal.Caption = "Фиск. номер смены";
+            this.columnNumberFiscal.FieldName = "NumberFiscal";
+            this.columnNumberFiscal.Name = "сolumnNumberFiscal";
+            this.columnNumberFiscal.OptionsColumn.AllowEdit = false;
+            this.columnNumberFiscal.Visible = true;
+            this.columnNumberFiscal.VisibleIndex = 6;
+            this.columnNumberFiscal.Width = 143;
             // 
             // ExportToAlvoVelForm
             // 
