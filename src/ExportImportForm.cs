@@ -68,7 +68,7 @@ namespace Brarovo.Integration.Publisher
 		/// <summary>
 		/// Применить состояние
 		/// </summary>
-		private void ApplayState()
+		private void ApplyState()
 		{
 			exportImportParams.UseExport = checkExport.Checked;
 			exportImportParams.UseImport = checkImport.Checked;
@@ -219,7 +219,7 @@ namespace Brarovo.Integration.Publisher
 
 			// Holds the caller here until the form is hidden, pumping messages with DoEvents so
 			// the non-modal form still responds to input.
-			while( form.Visible == true )
+			while( form.Visible )
 			{
 				Application.DoEvents();
 			}
@@ -249,7 +249,7 @@ namespace Brarovo.Integration.Publisher
 		{
 			// Runs however the form closes, so the checkbox states are written back to the
 			// parameters even when the user cancels.
-			ApplayState();
+			ApplyState();
 		}
     }
 }
