@@ -91,15 +91,13 @@ namespace Brarovo.Integration.Publisher
 					return false;
 				}
 
-				var alldrives = form.AllDrives;
-
 				// Selected row handles are turned into data source indexes because the grid's sort
 				// order can differ from the list order.
 				foreach (var rowHandle in form.gridViewSelectDevice.GetSelectedRows())
 				{
 					var rowIndex = form.gridViewSelectDevice.GetDataSourceRowIndex(rowHandle);
 
-					drives.Add(alldrives[rowIndex]);
+					drives.Add(form.AllDrives[rowIndex]);
 				}
 
 				return true;
